@@ -1,0 +1,180 @@
+//C#-file
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+
+namespace CloudDocumentReader
+{
+    /// <summary>
+    /// Draws a histogram as one vertical line per data value, scaled so the largest value reaches
+    /// the top.
+    /// </summary>
+    public class HistogramDrawer : UserControl
+    {
+        private int[] histogramData;        //Data.
+        private int maxValue = 0;           //Maximum value in data.
+        private float x_increase;           //X axis is segmented. The width of each segment is calculated here.
+        private float index = 0;            //Index of the histogram data.
+
+        private System.Drawing.Bitmap histogram;    //Histogram.
+        private Graphics histogramGraphics;         //Histogram graphics.
+        
+
+        public HistogramDrawer()
+        {
+            InitializeComponent();
+            SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+            SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+            // The bitmap starts at the designer size; a resize rebuilds it through SizeChanged.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+
+            //Initialize the image to be displayed.
+            histogram = new Bitmap(Width, Height);
+        }
+
+        #region Properties
+
+        public int[] HistogramData
+        {
+            get
+            {
+                return this.histogramData;
+            }
+            set
+            {
+                this.histogramData = value;
+                // Invalidate is also called inside calculateNewHistogram; this one still repaints
+                // when that call fails.
+                calculateNewHistogram();
+                this.Invalidate();
+            }
+        }
+
+        #endregion
+
+        #region Private Methods
+
+        /// <summary>
+        /// Calculates a new histogram with the current data.
+        /// </summary>
+        private void calculateNewHistogram()
+        {
+            // Errors are swallowed, so null or empty data, or a resize before data is set, leaves
+            // the old bitmap in place.
+            try
+            {
+                getMaxValue();
+                calculateIncrease();
+                drawHistogramToMemory();
+                Invalidate();
+            }
+            catch
+            {
+            }
+        }
+        
+        /// <summary>
+        /// Calculates the increase of each segment.
+        /// </summary>
+        private void calculateIncrease()
+        {
+            // Integer division: 323 pixels over 256 values gives 1, so the last 67 pixels stay
+            // empty; narrower than the data length gives 0 and all lines fall at x = 0.
+            x_increase = Width / histogramData.Length;
+        }
+
+        /// <summary>
+        /// Gets the maximum value in the histogram data.
+        /// </summary>
+        private void getMaxValue()
+        {
+            // Seeding from element 0 throws on an empty array.
+            maxValue = histogramData[0];
+            for (int i = 0; i < histogramData.Length; i++)
+            {
+                if (histogramData[i] > maxValue)
+                {
+                    maxValue = histogramData[i];
+                }
+            }
+        }
+
+        /// <summary>
+        /// Draws the histogram to memory.
+        /// </summary>
+        private void drawHistogramToMemory()
+        {
+            // A fresh bitmap per redraw; the previous bitmap and graphics are not disposed.
+            histogram = new Bitmap(Width, Height);
+            histogramGraphics = Graphics.FromImage(histogram);
+            histogramGraphics.SmoothingMode = SmoothingMode.AntiAlias;
+
+            for (int i = 0; i < histogramData.Length; i++)
+            {
+                // Line height is Height / maxValue * value: with Height 204 and max 1000, a value
+                // of 500 rises 102 pixels.
+                histogramGraphics.DrawLine(new Pen(Color.Black), index, Height, index, Height - (((float)Height / (float)maxValue) * histogramData[i]));
+                index += x_increase;
+            }
+            // Resetting index makes the next redraw start at the left edge again.
+            index = 0;
+        }
+
+        #endregion
+
+        #region Event handlers
+
+        private void HistogramDrawer_Paint(object sender, PaintEventArgs e)
+        {
+            if (histogram != null)
+            {
+                // Drawing at the control size stretches a bitmap left from an earlier size.
+                e.Graphics.DrawImage(histogram, 0, 0, Width, Height);
+            }   
+        }
+
+        private void HistogramDrawer_SizeChanged(object sender, EventArgs e)
+        {
+            calculateNewHistogram();
+        }
+
+        #endregion
+
+        #region Default
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.ComponentModel.IContainer components = null;
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            //
+            // HistogramDrawer
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "HistogramDrawer";
+            this.Size = new System.Drawing.Size(323, 204);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.HistogramDrawer_Paint);
+            this.SizeChanged += new System.EventHandler(this.HistogramDrawer_SizeChanged);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        #endregion
+    }
+}
