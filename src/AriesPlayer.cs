@@ -9,7 +9,6 @@ using System.IO;
 using System.Speech.Synthesis;
 using System.Media;
 using System.Xml.Serialization;
-using mshtml;
 using System.Resources;
 using System.Drawing.Printing;
 using System.Linq.Expressions;

@@ -66,13 +66,15 @@ namespace CloudDocumentReader
         {
             get { return image; }
             // Setting the image also resets originalImage and recentres it, so a new picture
-            // starts with no brightness or contrast history.
+            // starts with no brightness or contrast history, and raises ImageChanged, so the
+            // histogram follows the new picture.
             set 
             {
                 this.image = value;
                 originalImage = (Bitmap)image;
                 calculateCenterPoint();
                 Invalidate(); 
+                RaiseImageChanged();
             }
         }
 

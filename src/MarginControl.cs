@@ -143,8 +143,8 @@ namespace CloudDocumentReader
         {
             isDraggingMargin = true;
             // A click moves the margin to the click x at once, before any drag, and the ruler
-            // shows it. The parent is only told in MouseMove while dragging.
-            margin = e.Location.X;
+            // shows it. The property tells the parent too, so the text rewraps on a plain click.
+            Margin = e.Location.X;
             this.Invalidate();
         }
 
