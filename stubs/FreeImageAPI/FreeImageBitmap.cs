@@ -19,6 +19,7 @@ namespace FreeImageAPI
         private const uint GreenMask = 0x0000FF00;
         private const uint BlueMask = 0x000000FF;
         private const int FloatRgbType = 11;
+        private static readonly int[] exportDepths = { 32, 24, 8, 1, 96 };
 
         private Bitmap bitmap;
 
@@ -60,8 +61,13 @@ namespace FreeImageAPI
             IntPtr dib32 = FreeImage_ConvertTo32Bits(dib);
             if (dib32 == IntPtr.Zero)
             {
-                // High dynamic range and 16-bit pictures are scaled to 8 bits a channel first.
+                // 16-bit and floating-point pictures are brought to 8 bits a channel first, high
+                // dynamic range ones by tone mapping.
                 IntPtr standard = FreeImage_ConvertToStandardType(dib, 1);
+                if (standard == IntPtr.Zero)
+                {
+                    standard = FreeImage_ToneMapping(dib, 0, 0, 0);
+                }
                 dib32 = FreeImage_ConvertTo32Bits(standard);
                 FreeImage_Unload(standard);
             }
@@ -89,11 +95,24 @@ namespace FreeImageAPI
             IntPtr dib = FreeImage_ConvertFromRawBits(data.Scan0, Width, Height, data.Stride, 32, RedMask, GreenMask, BlueMask, 1);
             bitmap.UnlockBits(data);
 
-            IntPtr output = convertForExport(dib, format);
-            bool saved = output != IntPtr.Zero && FreeImage_Save(format, output, filename, 0) != 0;
-            if (output != dib)
+            // A format may claim a depth that it writes only in another colour model (JPEG's 32 bits
+            // are CMYK), so the depths it claims are tried in turn until one is written.
+            bool saved = false;
+            foreach (int depth in exportDepths)
             {
-                FreeImage_Unload(output);
+                IntPtr output = convertForExport(dib, format, depth);
+                if (output != IntPtr.Zero)
+                {
+                    saved = FreeImage_Save(format, output, filename, 0) != 0;
+                    if (output != dib)
+                    {
+                        FreeImage_Unload(output);
+                    }
+                }
+                if (saved)
+                {
+                    break;
+                }
             }
             FreeImage_Unload(dib);
             if (!saved)
@@ -103,35 +122,33 @@ namespace FreeImageAPI
         }
 
         /// <summary>
-        /// Returns the 32-bit picture itself, or a new one at the first depth the format takes:
-        /// 24 bits, 8 bits with a palette, 1 bit, or floating-point RGB.
+        /// The 32-bit picture itself, or a new one at the given depth (96 stands for floating-point
+        /// RGB, 8 for a quantized palette); IntPtr.Zero when the format does not take that depth.
         /// </summary>
-        private static IntPtr convertForExport(IntPtr dib, FREE_IMAGE_FORMAT format)
+        private static IntPtr convertForExport(IntPtr dib, FREE_IMAGE_FORMAT format, int depth)
         {
-            if (FreeImage_FIFSupportsExportBPP(format, 32) != 0)
+            if (depth == 96)
             {
-                return dib;
+                return FreeImage_FIFSupportsExportType(format, FloatRgbType) != 0 ? FreeImage_ConvertToRGBF(dib) : IntPtr.Zero;
             }
-            if (FreeImage_FIFSupportsExportBPP(format, 24) != 0)
+            if (FreeImage_FIFSupportsExportBPP(format, depth) == 0)
             {
-                return FreeImage_ConvertTo24Bits(dib);
+                return IntPtr.Zero;
             }
-            if (FreeImage_FIFSupportsExportBPP(format, 8) != 0)
+            switch (depth)
             {
-                IntPtr dib24 = FreeImage_ConvertTo24Bits(dib);
-                IntPtr dib8 = FreeImage_ColorQuantize(dib24, 0);
-                FreeImage_Unload(dib24);
-                return dib8;
+                case 32:
+                    return dib;
+                case 24:
+                    return FreeImage_ConvertTo24Bits(dib);
+                case 8:
+                    IntPtr dib24 = FreeImage_ConvertTo24Bits(dib);
+                    IntPtr dib8 = FreeImage_ColorQuantize(dib24, 0);
+                    FreeImage_Unload(dib24);
+                    return dib8;
+                default:
+                    return FreeImage_Threshold(dib, 128);
             }
-            if (FreeImage_FIFSupportsExportBPP(format, 1) != 0)
-            {
-                return FreeImage_Threshold(dib, 128);
-            }
-            if (FreeImage_FIFSupportsExportType(format, FloatRgbType) != 0)
-            {
-                return FreeImage_ConvertToRGBF(dib);
-            }
-            return IntPtr.Zero;
         }
 
         public static explicit operator Bitmap(FreeImageBitmap value)
@@ -185,6 +202,9 @@ namespace FreeImageAPI
 
         [DllImport(FreeImageLibrary)]
         private static extern IntPtr FreeImage_ConvertToRGBF(IntPtr dib);
+
+        [DllImport(FreeImageLibrary)]
+        private static extern IntPtr FreeImage_ToneMapping(IntPtr dib, int toneMappingOperator, double firstParameter, double secondParameter);
 
         [DllImport(FreeImageLibrary)]
         private static extern IntPtr FreeImage_ColorQuantize(IntPtr dib, int quantize);
