@@ -372,8 +372,13 @@ namespace CloudDocumentReader
             
         }
 
+        /// <summary>
+        /// A new size, such as the viewer's maximizing after the picture is set, centres the
+        /// picture again.
+        /// </summary>
         private void CloudImageControl_SizeChanged(object sender, EventArgs e)
         {
+            calculateCenterPoint();
         }
 
         private void w7Button2_ButtonClicked(object sender, EventArgs e)
