@@ -189,6 +189,19 @@ namespace CloudDocumentReader.Tests
         }
 
         [Fact]
+        public void EffectsClampEachChannelAndLeaveTheirArgument()
+        {
+            using (Bitmap picture = new Bitmap(1, 1))
+            {
+                picture.SetPixel(0, 0, Color.FromArgb(255, 200, 20, 127));
+                Assert.Equal(Color.FromArgb(255, 255, 60, 255), ImageEffects.adjustBrightness(picture, 300).GetPixel(0, 0));
+                Assert.Equal(Color.FromArgb(255, 255, 0, 126), ImageEffects.adjustContrast(picture, 300).GetPixel(0, 0));
+                Assert.Equal(Color.FromArgb(255, 128, 128, 128), ImageEffects.adjustContrast(picture, 0).GetPixel(0, 0));
+                Assert.Equal(Color.FromArgb(255, 200, 20, 127), picture.GetPixel(0, 0));
+            }
+        }
+
+        [Fact]
         public void HistogramFollowsEveryChange()
         {
             using (Editor editor = new Editor())
