@@ -143,7 +143,12 @@ namespace CloudDocumentReader
 
         private void w7Button1_ButtonClicked(object sender, EventArgs e)
         {
-            axQTControl1.Movie.GotoEnd();
+            try
+            {
+                axQTControl1.Movie.GotoEnd();
+            }
+            catch
+            { }
         }
 
         private void cloudFormCaptionButton2_ButtonClicked(object sender, EventArgs e)

@@ -26,8 +26,8 @@ namespace CloudDocumentReader
         private String filepath = "No file available";
 
         /// <summary>
-        /// Starts as a blank bitmap the size of the control, so painting and centring work before
-        /// any file is opened.
+        /// Starts as a blank bitmap the size of the control, so painting, centring, brightness and
+        /// contrast work before any file is opened.
         /// </summary>
         private FreeImageBitmap image;
         private bool isDraggingImage = false;
@@ -58,6 +58,7 @@ namespace CloudDocumentReader
             // Width and Height here are the designer size, 875 by 554, because InitializeComponent
             // has already run.
             image = new FreeImageBitmap(Width, Height);
+            originalImage = (Bitmap)image;
             calculateCenterPoint();
             Invalidate();
         }
@@ -146,8 +147,11 @@ namespace CloudDocumentReader
             if (image != null)
             {
                 // The width and height are passed explicitly, so the bitmap is drawn at pixel size
-                // and ignores its DPI setting.
-                e.Graphics.DrawImage((Bitmap)image, imageLocation.X, imageLocation.Y, image.Width, image.Height);
+                // and ignores its DPI setting. The converted copy is released once drawn.
+                using (Bitmap bitmap = (Bitmap)image)
+                {
+                    e.Graphics.DrawImage(bitmap, imageLocation.X, imageLocation.Y, image.Width, image.Height);
+                }
                 drawImageInfo(e.Graphics);
             }
         }
@@ -161,7 +165,7 @@ namespace CloudDocumentReader
             graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
 
             Font font = this.Font;
-            // A new brush is made on every paint and is not disposed here.
+            // A new brush is made on every paint and released at the end.
             Brush brush = new SolidBrush(this.ForeColor);
 
             String imageSize = "Size: " + image.Width + "px * " + image.Height + "px";
@@ -183,6 +187,7 @@ namespace CloudDocumentReader
                                 brush,
                                 new PointF(Width / 2 - graphics.MeasureString(filepath, font).Width / 2,
                                             Height - graphics.MeasureString(filepath, font).Height * 2));
+            brush.Dispose();
         }
 
 
@@ -222,10 +227,13 @@ namespace CloudDocumentReader
                                 @"|Wireless Bitmap (*.wbm)|*.Wbmp" +
                                 @"|X11 Bitmap Format (*.xbm)|*.Xbm" +
                                 @"|X11 Pixmap Format (*.xpm)|*.Xpm";
-            // The dialog result is not checked. On cancel FileName is empty, but the format dialog
-            // still appears.
-            imageSaver.ShowDialog();
+            // A cancelled dialog saves nothing and asks for no format.
+            DialogResult result = imageSaver.ShowDialog();
             imageSaver.Dispose();
+            if (result != DialogResult.OK)
+            {
+                return;
+            }
             // Reading FileName after Dispose works because the value is read back from the
             // component's stored fields.
             string fileName = imageSaver.FileName;
@@ -546,9 +554,13 @@ namespace CloudDocumentReader
                                 @"|Wireless Bitmap (*.wbm)|*.Wbmp" +
                                 @"|X11 Bitmap Format (*.xbm)|*.Xbm" +
                                 @"|X11 Pixmap Format (*.xpm)|*.Xpm";
-            // The result is not checked; a cancelled dialog passes an empty name to FromFile.
-            imageOpener.ShowDialog();
+            // A cancelled dialog leaves the current picture and its path as they are.
+            DialogResult result = imageOpener.ShowDialog();
             imageOpener.Dispose();
+            if (result != DialogResult.OK)
+            {
+                return;
+            }
             // Position is not recentred here, unlike the Image setter, so a new file keeps the old
             // location.
             this.image = FreeImageBitmap.FromFile(imageOpener.FileName);

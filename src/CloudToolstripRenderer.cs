@@ -108,6 +108,9 @@ namespace CloudDocumentReader
 
 
             e.Graphics.FillPath(brush, outerArrowPath);
+            brush.Dispose();
+            pen.Dispose();
+            outerArrowPath.Dispose();
         }
 
 
@@ -125,10 +128,11 @@ namespace CloudDocumentReader
                                                       Color.FromArgb(222, 222, 222), Color.FromArgb(255, 255, 255));
                     Rectangle r = new Rectangle(1, 1, e.Item.Width - 1, e.Item.Height);
                     e.Graphics.FillRectangle(b, r);
+                    b.Dispose();
 
-
-
-                    e.Graphics.DrawRectangle(new Pen(Color.FromArgb(201, 201, 201)), new Rectangle(0, 0, e.Item.Width - 1, e.Item.Height - 1));
+                    Pen framePen = new Pen(Color.FromArgb(201, 201, 201));
+                    e.Graphics.DrawRectangle(framePen, new Rectangle(0, 0, e.Item.Width - 1, e.Item.Height - 1));
+                    framePen.Dispose();
                 }
             }
         }
@@ -161,10 +165,9 @@ namespace CloudDocumentReader
 
         /// <summary>
         /// Rebuilds menuPath as a rounded rectangle with corner arcs of size radius. The right and
-        /// bottom arcs are placed from rectangle.Width and rectangle.Height, not from X+Width or
-        /// Y+Height, so the shape lines up with the rectangle only when X and Y are near zero. For
-        /// (3,1,100,20) with radius 8, the top-right arc starts at x=92 and the rectangle's right
-        /// edge is at x=103.
+        /// bottom arcs are placed from rectangle.Right and rectangle.Bottom, so the shape lines up
+        /// with the rectangle wherever it starts. For (3,1,100,20) with radius 8, the top-right arc
+        /// starts at x=95 and ends at the rectangle's right edge, x=103.
         /// </summary>
         private void createPath(Rectangle rectangle, int radius)
         {
@@ -182,13 +185,13 @@ namespace CloudDocumentReader
 
             menuPath.AddArc(rectangle.X, rectangle.Y, topLeftArcWidth, topLeftArcWidth, 180, 90);
 
-            menuPath.AddArc(rectangle.Width - topRightArcWidth, rectangle.Y, topRightArcWidth, topRightArcWidth,
+            menuPath.AddArc(rectangle.Right - topRightArcWidth, rectangle.Y, topRightArcWidth, topRightArcWidth,
                             270, 90);
 
-            menuPath.AddArc(rectangle.Width - bottomRightArcWidth, rectangle.Height - bottomRightArcWidth,
+            menuPath.AddArc(rectangle.Right - bottomRightArcWidth, rectangle.Bottom - bottomRightArcWidth,
                             bottomRightArcWidth, bottomRightArcWidth, 0, 90);
 
-            menuPath.AddArc(rectangle.X, rectangle.Height - bottomLeftArcWidth, bottomLeftArcWidth,
+            menuPath.AddArc(rectangle.X, rectangle.Bottom - bottomLeftArcWidth, bottomLeftArcWidth,
                             bottomLeftArcWidth, 90, 90);
 
             menuPath.CloseFigure();
@@ -225,11 +228,15 @@ namespace CloudDocumentReader
 
                     createPath(rect, menuRadius);
 
-                    // Both brushes fill the whole rounded path. The second fill covers the first,
-                    // so only b2's gradient shows inside the path. r and r2 are built but never
-                    // used to clip.
+                    // The first brush fills the rounded path, then the second fills it again
+                    // clipped to r2, so the two bands show one above the other.
                     e.Graphics.FillPath(b, menuPath);
+                    GraphicsState state = e.Graphics.Save();
+                    e.Graphics.SetClip(r2, CombineMode.Intersect);
                     e.Graphics.FillPath(b2, menuPath);
+                    e.Graphics.Restore(state);
+                    b.Dispose();
+                    b2.Dispose();
 
                     // The outline colour depends on the host strip: dark grey for items on a
                     // top-level MenuStrip, and a golden brown for all other strips.
@@ -266,6 +273,7 @@ namespace CloudDocumentReader
                         createPath(rect, menuRadius);
 
                         e.Graphics.FillPath(b, menuPath);
+                        b.Dispose();
                     }
                     else
                     {
@@ -291,7 +299,12 @@ namespace CloudDocumentReader
                         createPath(rect, menuRadius);
 
                         e.Graphics.FillPath(b, menuPath);
+                        GraphicsState state = e.Graphics.Save();
+                        e.Graphics.SetClip(r2, CombineMode.Intersect);
                         e.Graphics.FillPath(b2, menuPath);
+                        e.Graphics.Restore(state);
+                        b.Dispose();
+                        b2.Dispose();
                     }
                 }
             }
@@ -324,6 +337,8 @@ namespace CloudDocumentReader
 
                 e.Graphics.FillRectangle(gradientBrush1, firstGradientRec);
                 e.Graphics.FillRectangle(gradientBrush2, secondGradientRec);
+                gradientBrush1.Dispose();
+                gradientBrush2.Dispose();
             }
             else if (e.ToolStrip is StatusStrip)
             {
@@ -345,6 +360,8 @@ namespace CloudDocumentReader
 
                 e.Graphics.FillRectangle(gradientBrush1, firstGradientRec);
                 e.Graphics.FillRectangle(gradientBrush2, secondGradientRec);
+                gradientBrush1.Dispose();
+                gradientBrush2.Dispose();
             }
             else if (e.ToolStrip != null || e.ToolStrip is MenuStrip)
             {
@@ -361,14 +378,19 @@ namespace CloudDocumentReader
 
 
                 e.Graphics.FillRectangle(gradientBrush2, r);
+                gradientBrush2.Dispose();
 
                 // Light top and side edges with a darker bottom line give the bar a raised look.
                 // The side lines run down to Width, not Height, and end wherever the strip's clip
                 // stops them.
-                e.Graphics.DrawLine(new Pen(Color.FromArgb(240, 240, 240)), new Point(0, 0), new Point(e.AffectedBounds.Width, 0));
-                e.Graphics.DrawLine(new Pen(Color.FromArgb(240, 240, 240)), new Point(0, 0), new Point(0, e.AffectedBounds.Width));
-                e.Graphics.DrawLine(new Pen(Color.FromArgb(240, 240, 240)), new Point(e.AffectedBounds.Width - 1, 0), new Point(e.AffectedBounds.Width - 1, e.AffectedBounds.Width));
-                e.Graphics.DrawLine(new Pen(Color.FromArgb(154, 154, 154)), new Point(0, e.AffectedBounds.Height - 1), new Point(e.AffectedBounds.Width, e.AffectedBounds.Height - 1));
+                Pen edgePen = new Pen(Color.FromArgb(240, 240, 240));
+                Pen bottomPen = new Pen(Color.FromArgb(154, 154, 154));
+                e.Graphics.DrawLine(edgePen, new Point(0, 0), new Point(e.AffectedBounds.Width, 0));
+                e.Graphics.DrawLine(edgePen, new Point(0, 0), new Point(0, e.AffectedBounds.Width));
+                e.Graphics.DrawLine(edgePen, new Point(e.AffectedBounds.Width - 1, 0), new Point(e.AffectedBounds.Width - 1, e.AffectedBounds.Width));
+                e.Graphics.DrawLine(bottomPen, new Point(0, e.AffectedBounds.Height - 1), new Point(e.AffectedBounds.Width, e.AffectedBounds.Height - 1));
+                edgePen.Dispose();
+                bottomPen.Dispose();
             }
         }
 
@@ -388,18 +410,20 @@ namespace CloudDocumentReader
 
         protected override void OnRenderSeparator(ToolStripSeparatorRenderEventArgs e)
         {
+            Pen separatorLinePen = new Pen(Color.FromArgb(198, 198, 198));
             if (!e.Vertical)
             {
                 // Horizontal separators start at x=30, which leaves the image column on the left
                 // clear. They end 2 px before the right edge, at the item's middle row.
-                e.Graphics.DrawLine(new Pen(Color.FromArgb(198, 198, 198)), new Point(30, e.Item.Height / 2), new Point(e.Item.Width - 2, e.Item.Height / 2));
+                e.Graphics.DrawLine(separatorLinePen, new Point(30, e.Item.Height / 2), new Point(e.Item.Width - 2, e.Item.Height / 2));
             }
             else
             {
                 // Vertical separators are inset 4 px at the top and 5 px at the bottom, so they do
                 // not touch the strip's edges.
-                e.Graphics.DrawLine(new Pen(Color.FromArgb(198, 198, 198)), new Point(e.Item.Width / 2, 4), new Point(e.Item.Width / 2, e.Item.Height - 5));        
+                e.Graphics.DrawLine(separatorLinePen, new Point(e.Item.Width / 2, 4), new Point(e.Item.Width / 2, e.Item.Height - 5));        
             }
+            separatorLinePen.Dispose();
         }
 
         protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e)

@@ -80,9 +80,9 @@ namespace CloudDocumentReader
         /// </summary>
         private void calculateIncrease()
         {
-            // Integer division: 323 pixels over 256 values gives 1, so the last 67 pixels stay
-            // empty; narrower than the data length gives 0 and all lines fall at x = 0.
-            x_increase = Width / histogramData.Length;
+            // Float division, so the lines spread over the whole width: 323 pixels over 256
+            // values gives about 1.26.
+            x_increase = (float)Width / histogramData.Length;
         }
 
         /// <summary>
@@ -106,18 +106,26 @@ namespace CloudDocumentReader
         /// </summary>
         private void drawHistogramToMemory()
         {
-            // A fresh bitmap per redraw; the previous bitmap and graphics are not disposed.
+            // A fresh bitmap per redraw; the previous graphics and bitmap are released.
+            if (histogramGraphics != null)
+            {
+                histogramGraphics.Dispose();
+            }
+            Bitmap previousHistogram = histogram;
             histogram = new Bitmap(Width, Height);
+            previousHistogram.Dispose();
             histogramGraphics = Graphics.FromImage(histogram);
             histogramGraphics.SmoothingMode = SmoothingMode.AntiAlias;
 
+            Pen linePen = new Pen(Color.Black);
             for (int i = 0; i < histogramData.Length; i++)
             {
                 // Line height is Height / maxValue * value: with Height 204 and max 1000, a value
                 // of 500 rises 102 pixels.
-                histogramGraphics.DrawLine(new Pen(Color.Black), index, Height, index, Height - (((float)Height / (float)maxValue) * histogramData[i]));
+                histogramGraphics.DrawLine(linePen, index, Height, index, Height - (((float)Height / (float)maxValue) * histogramData[i]));
                 index += x_increase;
             }
+            linePen.Dispose();
             // Resetting index makes the next redraw start at the left edge again.
             index = 0;
         }

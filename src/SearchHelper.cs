@@ -37,7 +37,9 @@ namespace CloudDocumentReader
 
             while (!isEndOfText)
             {
-                startIndex = text.IndexOf(searchString, startIndex);
+                // An empty search string matches at every index up to the text's length, and no
+                // further.
+                startIndex = startIndex <= text.Length ? text.IndexOf(searchString, startIndex) : -1;
                 if ((startIndex != -1))
                 {
                     resultIndexes.Add(startIndex);

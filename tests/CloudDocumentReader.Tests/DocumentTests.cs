@@ -96,6 +96,8 @@ namespace CloudDocumentReader.Tests
             Assert.Equal(new[] { 0, 1, 5 }, helper.Search());
             Assert.Equal(new[] { 0, 1, 5 }, helper.Search());
             Assert.Empty(new SearchHelper("abc", "x").Search());
+            // An empty search string is found at every index, the text's end included.
+            Assert.Equal(new[] { 0, 1, 2, 3 }, new SearchHelper("abc", "").Search());
         }
     }
 }

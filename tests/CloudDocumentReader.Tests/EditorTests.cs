@@ -213,6 +213,13 @@ namespace CloudDocumentReader.Tests
                 editor.Tool("Invert colours");
                 Assert.Equal(1, editor.Histogram[(175 * 299 + 195 * 587 + 155 * 114) / 1000]);
                 Assert.Equal(24, editor.Histogram.Sum());
+
+                // The 256 lines spread over the whole width, the last one at the right edge.
+                AriesImageHistogram panel = editor.Panel<AriesImageHistogram>();
+                HistogramDrawer drawer = Ui.Find<HistogramDrawer>(panel);
+                panel.Histogram = Enumerable.Repeat(1, 256).ToArray();
+                Bitmap drawn = Ui.Field<Bitmap>(drawer, "histogram");
+                Assert.Contains(Enumerable.Range(drawer.Width - 4, 4), x => drawn.GetPixel(x, drawer.Height / 2).A > 0);
             }
         }
 
@@ -224,6 +231,12 @@ namespace CloudDocumentReader.Tests
                 string other = Ui.SavePicture(9, 7, (x, y) => Color.White);
                 try
                 {
+                    // Cancelling the dialog keeps the picture and its path.
+                    Ui.CancelFileDialog();
+                    editor.Tool("Open image");
+                    Assert.Equal(new Size(6, 4), editor.Image.Size);
+                    Assert.Equal(editor.Path, editor.Control.Filepath);
+
                     Ui.AnswerFileDialog(other);
                     editor.Tool("Open image");
                     Assert.Equal(new Size(9, 7), editor.Image.Size);
@@ -260,6 +273,20 @@ namespace CloudDocumentReader.Tests
                     FreeImageBitmap reopened = FreeImageBitmap.FromFile(saved);
                     Assert.Equal(new Size(6, 4), new Size(reopened.Width, reopened.Height));
                 }
+
+                // Cancelling the save dialog asks for no format and saves nothing.
+                string shownPath = editor.Control.Filepath;
+                bool formatAsked = false;
+                Ui.CancelFileDialog();
+                Timer formatDialog = Ui.WhenShown(f => f is ImageFileType, f =>
+                {
+                    formatAsked = true;
+                    f.Close();
+                });
+                editor.Tool("Save image");
+                formatDialog.Stop();
+                Assert.False(formatAsked);
+                Assert.Equal(shownPath, editor.Control.Filepath);
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AxQTOControlLib;
 using CloudToolkitN6;
@@ -84,6 +85,7 @@ namespace CloudDocumentReader.Tests
                 player.Show();
                 foreach (int button in new[] { 1, 2, 3, 4, 5 })
                     Press(player, button);
+                typeof(AriesPlayer).GetMethod("w7Button1_ButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(player, new object[] { null, EventArgs.Empty });
                 Assert.Null(State(player));
             }
             using (AriesPlayer player = new AriesPlayer(movie))

@@ -73,9 +73,10 @@ namespace CloudDocumentReader.Tests
 
         /// <summary>
         /// Runs act on the first open form that matches, once it shows; modal dialogs are answered
-        /// this way before the click that opens them.
+        /// this way before the click that opens them. Stopping the timer that is returned stops
+        /// waiting.
         /// </summary>
-        public static void WhenShown(Func<Form, bool> match, Action<Form> act)
+        public static Timer WhenShown(Func<Form, bool> match, Action<Form> act)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
@@ -88,6 +89,7 @@ namespace CloudDocumentReader.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>
@@ -100,6 +102,14 @@ namespace CloudDocumentReader.Tests
                 All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 All(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             });
+        }
+
+        /// <summary>
+        /// Cancels the next open or save dialog.
+        /// </summary>
+        public static void CancelFileDialog()
+        {
+            WhenShown(f => f.GetType().Name == "DialogForm", f => All(f).OfType<Button>().First(b => b.Text == "Cancel").PerformClick());
         }
 
         /// <summary>
