@@ -106,11 +106,8 @@ namespace CloudDocumentReader
         /// </summary>
         private void drawHistogramToMemory()
         {
-            // A fresh bitmap per redraw; the previous graphics and bitmap are released.
-            if (histogramGraphics != null)
-            {
-                histogramGraphics.Dispose();
-            }
+            // A fresh bitmap per redraw; the previous bitmap is released, and the graphics once
+            // drawing is done.
             Bitmap previousHistogram = histogram;
             histogram = new Bitmap(Width, Height);
             previousHistogram.Dispose();
@@ -126,6 +123,7 @@ namespace CloudDocumentReader
                 index += x_increase;
             }
             linePen.Dispose();
+            histogramGraphics.Dispose();
             // Resetting index makes the next redraw start at the left edge again.
             index = 0;
         }
