@@ -182,7 +182,7 @@ namespace CloudDocumentReader
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "AriesPlayer";
             this.Text = "Aries Player Alpha";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.AriesPlayer_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.cloudStartMenu1.ResumeLayout(false);

@@ -27,7 +27,7 @@ namespace CloudDocumentReader
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void AriesPlayer_Load(object sender, EventArgs e)
         {
             // An empty path means no file was handed over at start, so the form opens idle and
             // waits for the open button.
