@@ -54,16 +54,13 @@ namespace CloudDocumentReader
                     return;
                 }
                 string path = ofd.FileName;
-                // The Play call takes its argument as an object, so the value is boxed here. Every
-                // Play call in this form passes the same value 1.
-                object Mode = 1;
                 try
                 {
                     // The URL must be set before Play, because Movie refers to whatever the
                     // control loaded from that URL; playing first would act on the earlier movie
                     // or on none.
                     axQTControl1.URL = path;
-                    axQTControl1.Movie.Play(Mode);
+                    axQTControl1.Movie.Play(1);
                 }
                 catch
                 {
@@ -82,9 +79,8 @@ namespace CloudDocumentReader
         {
             try
             {
-                object Mode = 1;
                 axQTControl1.URL = filepath;
-                axQTControl1.Movie.Play(Mode);
+                axQTControl1.Movie.Play(1);
             }
             catch { return; }
         }
@@ -119,8 +115,7 @@ namespace CloudDocumentReader
         {
             try
             {
-                object mode = 1;
-                axQTControl1.Movie.Play(mode);
+                axQTControl1.Movie.Play(1);
             }
             catch
             { }
@@ -194,8 +189,7 @@ namespace CloudDocumentReader
         {
             try
             {
-                object mode = 1;
-                axQTControl1.Movie.Play(mode);
+                axQTControl1.Movie.Play(1);
             }
             catch
             { }
