@@ -23,7 +23,7 @@ namespace CloudDocumentReader
         private Pen toolstripBorderPen2 = new Pen(Color.DarkGray);
         private Pen separatorPen = new Pen(Color.Gray);
 
-        private Brush manuItemBrush;
+        private Brush menuItemBrush;
 
         private Pen menuItemBackgroundPenLight = new Pen(Color.FromArgb(255, 244, 208));
         private Pen menuItemBackgroundPenWhite = new Pen(Color.FromArgb(255, 255, 255));
@@ -58,7 +58,7 @@ namespace CloudDocumentReader
             secondGradientColor_1 = Color.FromArgb(0, 0, 0);
             secondGradientColor_2 = Color.FromArgb(0, 0, 0);
 
-            manuItemBrush = new SolidBrush(Color.FromArgb(223, 237, 254));
+            menuItemBrush = new SolidBrush(Color.FromArgb(223, 237, 254));
         }
 
         /// <summary>
