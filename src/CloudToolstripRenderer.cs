@@ -84,8 +84,6 @@ namespace CloudDocumentReader
 
 
 
-            Pen pen = new Pen(Color.Gray);
-
             GraphicsPath outerArrowPath = new GraphicsPath();
 
             // Height / 3 * 2f uses integer division before the multiply. A 22 px item gives 7 * 2
@@ -98,18 +96,8 @@ namespace CloudDocumentReader
             outerArrowPath.AddLine(new PointF(e.Item.Width - 15, e.Item.Height / 2f),
                                    new PointF(e.Item.Width - 20, e.Item.Height / 3f));
 
-            Point[] polyPoints = new Point[]
-                                     {
-                                         new Point(e.Item.Width - 20,0),
-                                         new Point(e.Item.Width - 20,0),
-                                         new Point(e.Item.Width - 15,e.Item.Height/2),
-                                         new Point(e.Item.Width - 20,0)
-                                     };
-
-
             e.Graphics.FillPath(brush, outerArrowPath);
             brush.Dispose();
-            pen.Dispose();
             outerArrowPath.Dispose();
         }
 
@@ -155,9 +143,7 @@ namespace CloudDocumentReader
 
         protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
         {
-            Rectangle affectedRectangle = e.AffectedBounds;
-
-            e.Graphics.FillRectangle(imageMarginBrush, affectedRectangle);
+            e.Graphics.FillRectangle(imageMarginBrush, e.AffectedBounds);
             // The vertical line is placed at AffectedBounds.Width. This marks the margin's right
             // edge only when the margin starts at x=0.
             e.Graphics.DrawLine(imageBorderPen, new Point(e.AffectedBounds.Width, e.AffectedBounds.Y), new Point(e.AffectedBounds.Width, e.AffectedBounds.Height));
@@ -219,7 +205,6 @@ namespace CloudDocumentReader
                         new LinearGradientBrush(new Point(4, firstGradientHeight - 1), new Point(4, e.Item.Height - 1),
                                                 goldenBrush2_Color1, goldenBrush2_Color2);
 
-                    Rectangle r = new Rectangle(3, 1, e.Item.Width - 6, firstGradientHeight);
                     Rectangle r2 =
                         new Rectangle(3, firstGradientHeight, e.Item.Width - 6,
                                       e.Item.Height - firstGradientHeight - 1);
@@ -289,7 +274,6 @@ namespace CloudDocumentReader
                             new LinearGradientBrush(new Point(1, firstGradientHeight - 1), new Point(1, e.Item.Height - 1),
                                                     goldenBrush2_Color1_2, goldenBrush2_Color2_2);
 
-                        Rectangle r = new Rectangle(1, 1, e.Item.Width - 1, firstGradientHeight);
                         Rectangle r2 =
                             new Rectangle(1, firstGradientHeight, e.Item.Width - 1,
                                           e.Item.Height - firstGradientHeight - 1);
