@@ -119,7 +119,7 @@ namespace CloudDocumentReader
             {
                 // Line height is Height / maxValue * value: with Height 204 and max 1000, a value
                 // of 500 rises 102 pixels.
-                histogramGraphics.DrawLine(linePen, index, Height, index, Height - (((float)Height / (float)maxValue) * histogramData[i]));
+                histogramGraphics.DrawLine(linePen, index, Height, index, Height - (((float)Height / maxValue) * histogramData[i]));
                 index += x_increase;
             }
             linePen.Dispose();
