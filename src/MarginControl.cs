@@ -154,10 +154,9 @@ namespace CloudDocumentReader
             {
                 margin = e.Location.X;
                 this.Invalidate();
-                DocumentRichTextBox dp = this.Parent as DocumentRichTextBox;
                 // While dragging, every move pushes the new margin to the parent, so the text
                 // rewraps live.
-                dp.SetMargin(margin);
+                (this.Parent as DocumentRichTextBox).SetMargin(margin);
             }
             // The cursor is tracked even when not dragging, because the shadow triangle is drawn
             // at this point.
