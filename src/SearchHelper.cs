@@ -40,7 +40,7 @@ namespace CloudDocumentReader
                 // An empty search string matches at every index up to the text's length, and no
                 // further.
                 startIndex = startIndex <= text.Length ? text.IndexOf(searchString, startIndex) : -1;
-                if ((startIndex != -1))
+                if (startIndex != -1)
                 {
                     resultIndexes.Add(startIndex);
                     // Advancing by one rather than by the string length keeps overlapping hits:
