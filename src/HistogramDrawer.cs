@@ -16,7 +16,7 @@ namespace CloudDocumentReader
         private int[] histogramData;        //Data.
         private int maxValue = 0;           //Maximum value in data.
         private float x_increase;           //X axis is segmented. The width of each segment is calculated here.
-        private float index = 0;            //Index of the histogram data.
+        private float x_position = 0;       //X position of the next line.
 
         private System.Drawing.Bitmap histogram;    //Histogram.
         private Graphics histogramGraphics;         //Histogram graphics.
@@ -119,13 +119,13 @@ namespace CloudDocumentReader
             {
                 // Line height is Height / maxValue * value: with Height 204 and max 1000, a value
                 // of 500 rises 102 pixels.
-                histogramGraphics.DrawLine(linePen, index, Height, index, Height - (((float)Height / maxValue) * histogramData[i]));
-                index += x_increase;
+                histogramGraphics.DrawLine(linePen, x_position, Height, x_position, Height - (((float)Height / maxValue) * histogramData[i]));
+                x_position += x_increase;
             }
             linePen.Dispose();
             histogramGraphics.Dispose();
-            // Resetting index makes the next redraw start at the left edge again.
-            index = 0;
+            // Resetting x_position makes the next redraw start at the left edge again.
+            x_position = 0;
         }
 
         #endregion
